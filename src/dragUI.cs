@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class dragUI : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+
+}
