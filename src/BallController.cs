@@ -283,6 +283,7 @@ public class BallController : MonoBehaviour {
 			if (!damaged) {
 				damaged = true;
 				damagedTime = 0;
+				PlayerPrefs.SetInt ("playWater", 1);
 			}
 		}
 
