@@ -66,15 +66,9 @@ namespace UnityEngine {
 		}
 	}
 
+	// Nothing is drawn, so a rectangle keeps nothing.
 	public struct Rect {
-
-		public float x, y, width, height;
-
 		public Rect (float x, float y, float width, float height) {
-			this.x = x;
-			this.y = y;
-			this.width = width;
-			this.height = height;
 		}
 	}
 

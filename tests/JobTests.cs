@@ -231,6 +231,7 @@ public class JobTests : Scene {
 		Assert.Equal ("LoadNextAdDestroy", Application.loadedLevelName);
 		Application.LoadLevel ("FirstLevel");
 		b = Ball ();
+		b.firstTimeLevelName.SetActive (true);
 		Frames (1);
 		Assert.False (b.firstTimeLevelName.activeSelf);
 		b.NextLevel ();
@@ -332,6 +333,7 @@ public class JobTests : Scene {
 	public void Job12LevelSelectorAndChapters () {
 		levelSelector selector = With<levelSelector> ();
 		PlayerPrefs.SetInt ("LevelPassed", 15);
+		PlayerPrefs.SetInt ("ActiveChapter", 2);
 		destroyLockedBtn open = With<destroyLockedBtn> ();
 		open.levelToUnlock = 15;
 		destroyLockedBtn locked = With<destroyLockedBtn> ();
@@ -351,6 +353,8 @@ public class JobTests : Scene {
 		Assert.False (first.ch1.activeSelf || first.ch2.activeSelf || first.ch4.activeSelf);
 		Assert.True (first.ch3.activeSelf);
 		Input.Press (KeyCode.Space);
+		Frames (1);
+		Assert.Equal (15, PlayerPrefs.GetInt ("LevelPassed"));
 		Input.Press (KeyCode.R);
 		Frames (1);
 		Input.Release (KeyCode.Space);
