@@ -54,10 +54,11 @@ public class BallController : MonoBehaviour {
 	void Start () {
 		ball = GetComponent<Rigidbody> ();
 		damaged = false;
-		// Spawn point that Respawn restores.
+		// Spawn point and camera yaw that Respawn restores.
 		PlayerPrefs.SetFloat ("ResXPos", transform.position.x);
 		PlayerPrefs.SetFloat ("ResYPos", transform.position.y);
 		PlayerPrefs.SetFloat ("ResZPos", transform.position.z);
+		PlayerPrefs.SetInt ("AngleToSpawn", 0);
 		paused = false;
 		health = 5;
 		finishPtReached = false;
@@ -322,7 +323,7 @@ public class BallController : MonoBehaviour {
 		transform.localPosition = new Vector3 (PlayerPrefs.GetFloat ("ResXPos"), PlayerPrefs.GetFloat ("ResYPos"), PlayerPrefs.GetFloat ("ResZPos"));
 		transform.localScale = new Vector3 (1, 1, 1);
 		// Turns the camera pivot's yaw to the AngleToSpawn preference.
-		yCamera.transform.localEulerAngles = new Vector3(yCamera.transform.rotation.x, PlayerPrefs.GetInt("AngleToSpawn"), yCamera.transform.rotation.z);
+		yCamera.transform.localEulerAngles = new Vector3(yCamera.transform.localEulerAngles.x, PlayerPrefs.GetInt("AngleToSpawn"), yCamera.transform.localEulerAngles.z);
 		ball.velocity = new Vector3 (0, 0, 0);
 		// Every respawn costs one point; Update loads gameOver when health reaches 0.
 		health = health - 1;

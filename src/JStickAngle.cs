@@ -9,7 +9,8 @@ public class JStickAngle : MonoBehaviour {
 	}
 	
 	void LateUpdate () {
-		x = jStick.InputDirection.z;
-		transform.localEulerAngles += new Vector3(Mathf.Clamp(x, -35f, 40f), jStick.InputDirection.x, 0f);
+		x = transform.localEulerAngles.x + jStick.InputDirection.z;
+		if(x > 180) x -= 360;
+		transform.localEulerAngles = new Vector3(Mathf.Clamp(x, -35f, 40f), transform.localEulerAngles.y + jStick.InputDirection.x, transform.localEulerAngles.z);
 	}
 }

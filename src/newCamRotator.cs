@@ -37,11 +37,12 @@ public class newCamRotator : MonoBehaviour {
 			moveZtT = false;
 		}
 		
-		if(transform.localEulerAngles.y >= -0.1 && transform.localEulerAngles.y <= 0.1){
+		if((transform.localEulerAngles.y >= -0.1 && transform.localEulerAngles.y <= 0.1) || transform.localEulerAngles.y >= 359.9){
 			ang = 0;
 			moveTtZ = false;
 			moveNtZ = false;
 		}
+		moving = moveZtN || moveNtO || moveOtT || moveTtZ || moveNtZ || moveOtN || moveTtO || moveZtT;
 		
 		if(moveZtN){
 			if(transform.localEulerAngles.y != 90){
@@ -95,7 +96,7 @@ public class newCamRotator : MonoBehaviour {
 		}
 	}
 	public void LeftArrowUp(){
-		if(Time.timeScale == 1){
+		if(Time.timeScale == 1 && !moving){
 			if(ang == 0){
 				moveZtT = true;
 			}
@@ -108,10 +109,11 @@ public class newCamRotator : MonoBehaviour {
 			if(ang == 270){
 				moveTtO = true;
 			}
+			moving = true;
 		}
 	}
 	public void RightButtonUp(){
-		if(Time.timeScale == 1){
+		if(Time.timeScale == 1 && !moving){
 			if(ang == 0){
 				moveZtN = true;
 			}
@@ -124,6 +126,7 @@ public class newCamRotator : MonoBehaviour {
 			if(ang == 270){
 				moveTtZ = true;
 			}
+			moving = true;
 		}
 	}
 }

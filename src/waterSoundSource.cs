@@ -28,6 +28,8 @@ public class waterSoundSource : MonoBehaviour {
 		}
 		if(time > 1){
 			PlayerPrefs.SetInt("playWater",0);
+			time = 0;
+			fell = false;
 		}
 		if(ball.velocity.y > -3){
 			aud.volume = 0.1f;

@@ -58,6 +58,18 @@ public class JobTests : Scene {
 		Time.timeScale = 1;
 		Frames (12);
 		Assert.Equal (90, cam.transform.localEulerAngles.y);
+		// A press against a turn under way is ignored, not frozen halfway.
+		cam.RightButtonUp ();
+		Frames (2);
+		cam.LeftArrowUp ();
+		Frames (12);
+		Assert.Equal (180, cam.transform.localEulerAngles.y);
+		// A turn to 0 that reads back just under 360 stops there.
+		cam.transform.localEulerAngles = new Vector3 (0, 269.99f, 0);
+		Frames (1);
+		cam.RightButtonUp ();
+		Frames (12);
+		Assert.Equal (0, PlayerPrefs.GetInt ("CamAngle"));
 	}
 
 	[Fact]
@@ -65,8 +77,8 @@ public class JobTests : Scene {
 		BallController b = Ball ();
 		GameObject debris = b.destroyedBall.GetComponent<experimentSc> ().obj;
 		b.transform.position = new Vector3 (1, 2, 3);
-		PlayerPrefs.SetInt ("AngleToSpawn", 90);
 		Frames (1);
+		PlayerPrefs.SetInt ("AngleToSpawn", 90);
 		b.transform.position = new Vector3 (4, 2, 3);
 		b.gameObject.SendMessage ("OnTriggerEnter", Tagged ("Danger"));
 		Assert.Equal (0.05f, b.transform.localScale.x);
@@ -108,6 +120,13 @@ public class JobTests : Scene {
 		Frames (160);
 		Near (new Vector3 (5, 1, 6), b.transform.position);
 		Assert.Equal (180, b.yCamera.localEulerAngles.y, 0.01f);
+		// The next level's start drops the last level's checkpoint yaw.
+		Application.LoadLevel ("Level2");
+		b = Ball ();
+		Frames (1);
+		b.transform.position = new Vector3 (0, -1, 0);
+		Frames (160);
+		Assert.Equal (0, b.yCamera.localEulerAngles.y, 0.01f);
 	}
 
 	[Fact]
@@ -441,6 +460,10 @@ public class JobTests : Scene {
 		stick.OnPointerUp (new PointerEventData ());
 		Frames (3);
 		Near (new Vector3 (2.4f, 1.8f, 0), look.transform.localEulerAngles);
+		// Held down, the pitch stops at -35.
+		stick.OnDrag (new PointerEventData { position = new Vector2 (100, 0) });
+		Frames (50);
+		Near (new Vector3 (325, 1.8f, 0), look.transform.localEulerAngles);
 	}
 
 	[Fact]
