@@ -2,15 +2,15 @@ using UnityEngine;
 
 public class loadNext : MonoBehaviour {
 
-	float a;
+	float elapsed;
 	// Use this for initialization
 	void Start () {
-		a = 0;
+		elapsed = 0;
 		Time.timeScale = 1;
 	}
 	void FixedUpdate () {
-		a += 0.02f;
-		if(a > 0.2){
+		elapsed += 0.02f;
+		if(elapsed > 0.2){
 			Application.LoadLevel(PlayerPrefs.GetString("NextLevel"));
 		}
 	}

@@ -2,17 +2,17 @@ using UnityEngine;
 
 public class timeOutChangeSceneWithoutLoad : MonoBehaviour {
 
-	float a;
+	float elapsed;
 	public float time;
 	public string levelToLoad;
 	// Use this for initialization
 	void Start () {
-		a = 0;
+		elapsed = 0;
 		Time.timeScale = 1;
 	}
 	void FixedUpdate () {
-		a += 0.02f;
-		if(a > time){
+		elapsed += 0.02f;
+		if(elapsed > time){
 			Application.LoadLevel(levelToLoad);
 		}
 	}

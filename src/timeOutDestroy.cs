@@ -2,15 +2,15 @@ using UnityEngine;
 
 public class timeOutDestroy : MonoBehaviour {
 
-	float a;
+	float elapsed;
 	public float time;
 	// Use this for initialization
 	void Start () {
-		a = 0;
+		elapsed = 0;
 	}
 	void FixedUpdate () {
-		a += 0.02f;
-		if(a > time){
+		elapsed += 0.02f;
+		if(elapsed > time){
 			Destroy(gameObject);
 		}
 	}

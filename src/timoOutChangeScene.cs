@@ -2,16 +2,16 @@ using UnityEngine;
 
 public class timoOutChangeScene : MonoBehaviour {
 
-	float a;
+	float elapsed;
 	public float time;
 	public string levelToLoad;
 	// Use this for initialization
 	void Start () {
-		a = 0;
+		elapsed = 0;
 	}
 	void FixedUpdate () {
-		a += 0.02f;
-		if(a > time){
+		elapsed += 0.02f;
+		if(elapsed > time){
 			PlayerPrefs.SetString("SceneToLoad", levelToLoad);
 			Application.LoadLevel("LoadAScene");
 		}
